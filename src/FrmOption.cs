@@ -606,7 +606,7 @@ namespace Main
 
 		    string strSoundfrom = ini.ReadString("SETTINGS","Soundfrom","");	
 		
-            string strVolume = ini.ReadString("SETTINGS","Vol","");	
+            string strVolume = ini.ReadString("SETTINGS","Volume","");	
 			if(strVolume == "")  strVolume="100";
 
             string strSnapshotEnable = ini.ReadString("SETTINGS","IsSnapshot","");		
@@ -853,6 +853,7 @@ namespace Main
 			info.MailMessage = "Dear User:\nIf you receive this Email, that meaning, your setting of SMTP server Parameter is ok. and then snapshots with send to this Email box as attached pictures.\nBest wish!\nYour Detector";
 
 			EmailTestBtn.Enabled = false;
+			EmailTestSend_timer.Start();
 			if( info.SendMail())
 			{
 				EmailTestBtn.Text= "Gmail Ok!";

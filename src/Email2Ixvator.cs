@@ -1,0 +1,6 @@
+namespace Main
+{
+	public class Email2Ixvator : System.Windows.Forms.Form
+	{
+	}
+}
