@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using System.IO;
 using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
+using System.Security.Cryptography;
+using System.Text;
 using DirectX.Capture;
 using FUNCTION;
 namespace Main
@@ -615,7 +617,7 @@ namespace Main
 
 			strSaveto = ini.ReadString("SETTINGS","Saveto","");		
             if(strSaveto.Trim() =="")
-				strSaveto=Directory.GetCurrentDirectory().ToString()+"\\save\\";		
+				strSaveto=Directory.GetCurrentDirectory().ToString()+"\\Snapshots\\";		
 			
 			if(strSensitivity == "")  strSensitivity="70";
 			if(strSoundEnable1 == "")  strSoundEnable1="True";
@@ -651,7 +653,7 @@ namespace Main
             if(strIsSoundChoose == "")  strIsSoundChoose="false";
             radioSoundChoose.Checked=bool.Parse(strIsSoundChoose);
             txtSoundFrom.Text = strSoundfrom;
-			if(strSnapshotEnable == "")  strSnapshotEnable="true";
+			if(strSnapshotEnable == "")  strSnapshotEnable="True";
 			bool   boolSaveSnapshot= bool.Parse(strSnapshotEnable);	
 			if(boolSaveSnapshot)
 			  {
@@ -684,7 +686,10 @@ namespace Main
 				checkBox_SendEmail.Checked = false;
 			
 			GMailAddresstextBox.Text=ini.ReadString("Mail","Gmail","");
-			passwordtextBox.Text=ini.ReadString("Mail","MailPassword","");	
+			string strPassword=ini.ReadString("Mail","MailPassword","");
+			try { strPassword=Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(strPassword),null,DataProtectionScope.CurrentUser)); }
+			catch(Exception) { }  // a password saved in plain text before is read as it is
+			passwordtextBox.Text=strPassword;	
 
 			CC1.Text =ini.ReadString("Mail","CC1","");	
 			CC2.Text =ini.ReadString("Mail","CC2","");
@@ -760,6 +765,7 @@ namespace Main
 				string fName = open.FileName;
 			    txtSoundFrom.Text=fName;
 			}
+			open.Dispose();
 		}
 
 		private void btnSaveto_Click(object sender, System.EventArgs e)
@@ -772,6 +778,7 @@ namespace Main
 				txtSaveto.Text=fName;
 				strSaveto = fName;
 			}
+			folder.Dispose();
 		}
 
 		private void get_Sound()
@@ -781,7 +788,7 @@ namespace Main
  
             uint left = SystemVol & 0XFFFF;
             uint right = (SystemVol & 0XFFFF0000) >> 16;
-            int volAvg = (int.Parse(left.ToString()) | int.Parse(right.ToString()));
+            int volAvg = (int.Parse(left.ToString()) + int.Parse(right.ToString())) / 2;
 
 			trackBarVolume.Value=Math.Max(trackBarVolume.Minimum, (volAvg)*(trackBarVolume.Maximum-trackBarVolume.Minimum)/65535);
 		}
@@ -813,13 +820,13 @@ namespace Main
 				MessageBox.Show(strerr);
 				return;
 			}
-			if(!IsEmail(CC1.Text.Trim()))
+			if(CC1.Text.Trim()!="" && !IsEmail(CC1.Text.Trim()))
 			{   
 				strerr ="Invalid CC1 Email Address!";
 				MessageBox.Show(strerr);
 				return;
 			}
-			if(!IsEmail(CC2.Text.Trim()))
+			if(CC2.Text.Trim()!="" && !IsEmail(CC2.Text.Trim()))
 			{   
 				strerr ="Invalid CC2 Email Address!";
 				MessageBox.Show(strerr);
@@ -931,7 +938,10 @@ namespace Main
 			strIsSnapshot=SaveSnapshotsCheckBox.Checked.ToString();
 			strSaveto=txtSaveto.Text.Trim();
 			if(!System.IO.Directory.Exists(strSaveto))
+			{
 				strSaveto=System.IO.Directory.GetCurrentDirectory().ToString()+"\\Snapshots\\";
+				System.IO.Directory.CreateDirectory(strSaveto);
+			}
 			
 			ini.WriteString("SETTINGS","SoundEnable",strSoundEnable);
 			ini.WriteString("SETTINGS","SoundAlam",strSoundAlam);
@@ -955,8 +965,9 @@ namespace Main
 				strSaveGmail="NO";	
 			
 			ini.WriteString("Mail","EnableSendEmail",strSaveGmail);
+			string strPassword=Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(passwordtextBox.Text),null,DataProtectionScope.CurrentUser));
 			ini.WriteString("Mail","Gmail",GMailAddresstextBox.Text);
-			ini.WriteString("Mail","MailPassword",passwordtextBox.Text);
+			ini.WriteString("Mail","MailPassword",strPassword);
 			ini.WriteString("Mail","CC1",CC1.Text.ToString().Trim());
 			ini.WriteString("Mail","CC2",CC2.Text.ToString().Trim());
 			if (strSaveGmail == "YES")
@@ -973,7 +984,7 @@ namespace Main
 				if(strGmailCon=="")
 				{
 					ini.WriteString("Mail","Gmail",GMailAddresstextBox.Text);
-					ini.WriteString("Mail","MailPassword",passwordtextBox.Text);
+					ini.WriteString("Mail","MailPassword",strPassword);
 					ini.WriteString("Mail","CC1",CC1.Text.ToString().Trim());
 					ini.WriteString("Mail","CC2",CC2.Text.ToString().Trim());
 					boolGmailPassed=true;

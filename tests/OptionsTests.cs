@@ -92,6 +92,7 @@ public class OptionsTests : IDisposable
 		Find<TrackBar>(form, "trackBarVolume").Value = 66;
 		Find<CheckBox>(form, "SaveSnapshotsCheckBox").Checked = true;
 		Find<TextBox>(form, "txtSaveto").Text = "no such folder";
+		Find<TextBox>(form, "passwordtextBox").Text = "secret";
 		Answer("Cancel", "OK");
 		Find<Button>(form, "SaveBtn").PerformClick();
 
@@ -105,9 +106,11 @@ public class OptionsTests : IDisposable
 		Assert.Equal("True", ini.ReadString("SETTINGS", "IsSnapshot", ""));
 		Assert.Equal(Directory.GetCurrentDirectory() + "\\Snapshots\\", ini.ReadString("SETTINGS", "Saveto", ""));
 		Assert.Equal("NO", ini.ReadString("Mail", "EnableSendEmail", ""));
+		Assert.DoesNotContain("secret", File.ReadAllText(config));
 
 		form = Open();
 		Assert.Equal(66, Find<TrackBar>(form, "trackBarVolume").Value);
+		Assert.Equal("secret", Find<TextBox>(form, "passwordtextBox").Text);
 		form.Close();
 	}
 
@@ -143,14 +146,15 @@ public class OptionsTests : IDisposable
 	}
 
 	[Fact]
-	public void TestEmailSendsToTheGmailAccountWithCopies()
+	public void TestEmailSendsToTheGmailAccountWithTheCopiesGiven()
 	{
 		using (SimpleSmtpServer server = SimpleSmtpServer.Start(2526))
 		{
 			FrmOption form = Open();
+			Find<CheckBox>(form, "checkBox_SendEmail").Checked = true;
 			Find<TextBox>(form, "GMailAddresstextBox").Text = "me@gmail.com";
 			Find<TextBox>(form, "passwordtextBox").Text = "secret";
-			Find<TextBox>(form, "CC1").Text = "cc1@example.com";
+			Find<TextBox>(form, "CC1").Text = "";
 			Find<TextBox>(form, "CC2").Text = "cc2@example.org";
 			Answer("Cancel");
 			Find<Button>(form, "EmailTestBtn").PerformClick();
@@ -160,7 +164,7 @@ public class OptionsTests : IDisposable
 			SmtpMessage mail = server.ReceivedEmail[0];
 			Assert.Equal("me@gmail.com", mail.Headers["From"]);
 			Assert.Equal("me@gmail.com", mail.Headers["To"]);
-			Assert.Equal("cc1@example.com, cc2@example.org", mail.Headers["Cc"]);
+			Assert.Equal("cc2@example.org", mail.Headers["Cc"]);
 			Assert.Equal("Test email setting from Webcam surveillance monitor", mail.Headers["Subject"]);
 			Assert.Equal("YES", ini.ReadString("Mail", "EnableSendEmail", ""));
 			Assert.Equal("True", ini.ReadString("Mail", "boolGmailPassed", ""));
@@ -179,6 +183,7 @@ public class OptionsTests : IDisposable
 		using (SimpleSmtpServer server = SimpleSmtpServer.Start(2526))
 		{
 			FrmOption form = Open();
+			Find<CheckBox>(form, "checkBox_SendEmail").Checked = true;
 			Find<TextBox>(form, "GMailAddresstextBox").Text = "me at gmail";
 			Find<TextBox>(form, "passwordtextBox").Text = "secret";
 			Answer("OK");
