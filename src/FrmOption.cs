@@ -46,7 +46,7 @@ namespace Main
 		private System.Windows.Forms.Label CC1Lab;
 		private System.Windows.Forms.TextBox CC2;
 		private System.Windows.Forms.TextBox CC1;
-		private System.Windows.Forms.Label coapyto;
+		private System.Windows.Forms.Label CopyToLab;
 		private System.Windows.Forms.Button EmailTestBtn;
 		private System.Windows.Forms.TextBox GMailAddresstextBox;
 		private System.Windows.Forms.TextBox passwordtextBox;
@@ -125,7 +125,7 @@ namespace Main
 			this.CC1Lab = new System.Windows.Forms.Label();
 			this.CC2 = new System.Windows.Forms.TextBox();
 			this.CC1 = new System.Windows.Forms.TextBox();
-			this.coapyto = new System.Windows.Forms.Label();
+			this.CopyToLab = new System.Windows.Forms.Label();
 			this.EmailTestBtn = new System.Windows.Forms.Button();
 			this.label9 = new System.Windows.Forms.Label();
 			this.label11 = new System.Windows.Forms.Label();
@@ -416,7 +416,7 @@ namespace Main
 			this.groupBox_EmailSettings.Controls.Add(this.CC1Lab);
 			this.groupBox_EmailSettings.Controls.Add(this.CC2);
 			this.groupBox_EmailSettings.Controls.Add(this.CC1);
-			this.groupBox_EmailSettings.Controls.Add(this.coapyto);
+			this.groupBox_EmailSettings.Controls.Add(this.CopyToLab);
 			this.groupBox_EmailSettings.Controls.Add(this.EmailTestBtn);
 			this.groupBox_EmailSettings.Controls.Add(this.GMailAddresstextBox);
 			this.groupBox_EmailSettings.Controls.Add(this.passwordtextBox);
@@ -495,14 +495,14 @@ namespace Main
 			this.CC1.TabIndex = 6;
 			this.CC1.Leave += new System.EventHandler(this.CC1_Leave);
 			// 
-			// coapyto
+			// CopyToLab
 			// 
-			this.coapyto.AutoSize = true;
-			this.coapyto.Location = new System.Drawing.Point(26, 84);
-			this.coapyto.Name = "coapyto";
-			this.coapyto.Size = new System.Drawing.Size(125, 12);
-			this.coapyto.TabIndex = 82;
-			this.coapyto.Text = "Copy to Other Email:";
+			this.CopyToLab.AutoSize = true;
+			this.CopyToLab.Location = new System.Drawing.Point(26, 84);
+			this.CopyToLab.Name = "CopyToLab";
+			this.CopyToLab.Size = new System.Drawing.Size(125, 12);
+			this.CopyToLab.TabIndex = 82;
+			this.CopyToLab.Text = "Copy to Other Email:";
 			// 
 			// EmailTestBtn
 			// 
