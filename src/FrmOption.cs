@@ -597,8 +597,8 @@ namespace Main
 			string strSensitivity = ini.ReadString("SETTINGS","Sensitivity","");
 		    if(strSensitivity == "")  strSensitivity="10";
 
-		    string strSoundEnable1 = ini.ReadString("SETTINGS","SoundEnable","");	
-			if(strSoundEnable1 == "")  strSoundEnable1="True";
+		    string strSoundEnable = ini.ReadString("SETTINGS","SoundEnable","");	
+			if(strSoundEnable == "")  strSoundEnable="True";
 
 		    string strSoundAlam = ini.ReadString("SETTINGS","SoundAlam","");	
 			if(strSoundAlam == "")  strSoundAlam="Dog";
@@ -620,10 +620,10 @@ namespace Main
 				strSaveto=Directory.GetCurrentDirectory().ToString()+"\\Snapshots\\";		
 			
 			if(strSensitivity == "")  strSensitivity="70";
-			if(strSoundEnable1 == "")  strSoundEnable1="True";
+			if(strSoundEnable == "")  strSoundEnable="True";
 
 			//1. Sound Alam
-			bool boolSaveSoundAlam = bool.Parse(strSoundEnable1);
+			bool boolSaveSoundAlam = bool.Parse(strSoundEnable);
 			if(boolSaveSoundAlam)
 			{
 				groupBoxSoundAlam.Enabled = true;
