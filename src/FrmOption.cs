@@ -617,7 +617,7 @@ namespace Main
 
 			strSaveto = ini.ReadString("SETTINGS","Saveto","");		
             if(strSaveto.Trim() =="")
-				strSaveto=Directory.GetCurrentDirectory().ToString()+"\\Snapshots\\";		
+				strSaveto=Directory.GetCurrentDirectory()+"\\Snapshots\\";		
 			
 			if(strSensitivity == "")  strSensitivity="70";
 			if(strSoundEnable == "")  strSoundEnable="True";
@@ -788,7 +788,7 @@ namespace Main
  
             uint left = SystemVol & 0XFFFF;
             uint right = (SystemVol & 0XFFFF0000) >> 16;
-            int volAvg = (int.Parse(left.ToString()) + int.Parse(right.ToString())) / 2;
+            int volAvg = (int)(left + right) / 2;
 
 			trackBarVolume.Value=Math.Max(trackBarVolume.Minimum, (volAvg)*(trackBarVolume.Maximum-trackBarVolume.Minimum)/65535);
 		}
@@ -939,7 +939,7 @@ namespace Main
 			strSaveto=txtSaveto.Text.Trim();
 			if(!System.IO.Directory.Exists(strSaveto))
 			{
-				strSaveto=System.IO.Directory.GetCurrentDirectory().ToString()+"\\Snapshots\\";
+				strSaveto=System.IO.Directory.GetCurrentDirectory()+"\\Snapshots\\";
 				System.IO.Directory.CreateDirectory(strSaveto);
 			}
 			
@@ -968,8 +968,8 @@ namespace Main
 			string strPassword=Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(passwordtextBox.Text),null,DataProtectionScope.CurrentUser));
 			ini.WriteString("Mail","Gmail",GMailAddresstextBox.Text);
 			ini.WriteString("Mail","MailPassword",strPassword);
-			ini.WriteString("Mail","CC1",CC1.Text.ToString().Trim());
-			ini.WriteString("Mail","CC2",CC2.Text.ToString().Trim());
+			ini.WriteString("Mail","CC1",CC1.Text.Trim());
+			ini.WriteString("Mail","CC2",CC2.Text.Trim());
 			if (strSaveGmail == "YES")
 			{
 				string strGmailCon="";
@@ -985,8 +985,8 @@ namespace Main
 				{
 					ini.WriteString("Mail","Gmail",GMailAddresstextBox.Text);
 					ini.WriteString("Mail","MailPassword",strPassword);
-					ini.WriteString("Mail","CC1",CC1.Text.ToString().Trim());
-					ini.WriteString("Mail","CC2",CC2.Text.ToString().Trim());
+					ini.WriteString("Mail","CC1",CC1.Text.Trim());
+					ini.WriteString("Mail","CC2",CC2.Text.Trim());
 					boolGmailPassed=true;
 					ini.WriteString("Mail","boolGmailPassed",boolGmailPassed.ToString());
 					return true;
@@ -1002,8 +1002,8 @@ namespace Main
 
 		private void GMailAddresstextBox_Leave(object sender, System.EventArgs e)
 		{
-			GMailAddresstextBox.Text= GMailAddresstextBox.Text.ToString().Trim(); 
-			if(!IsEmail(GMailAddresstextBox.Text.ToString()))
+			GMailAddresstextBox.Text= GMailAddresstextBox.Text.Trim(); 
+			if(!IsEmail(GMailAddresstextBox.Text))
 			{
 				System.Windows.Forms.MessageBox.Show("Invalid Email Address!");
 			}
@@ -1011,10 +1011,10 @@ namespace Main
 
 		private void CC1_Leave(object sender, System.EventArgs e)
 		{
-			CC1.Text= CC1.Text.ToString().Trim(); 
+			CC1.Text= CC1.Text.Trim(); 
 			if(CC1.Text=="")
 				return;
-			if(!IsEmail(CC1.Text.ToString()))
+			if(!IsEmail(CC1.Text))
 			{
 				System.Windows.Forms.MessageBox.Show("NOT A Email ADDRESS!");
 				return;
@@ -1023,10 +1023,10 @@ namespace Main
 
 		private void CC2_Leave(object sender, System.EventArgs e)
 		{
-			CC2.Text= CC2.Text.ToString().Trim(); 
+			CC2.Text= CC2.Text.Trim(); 
 			if(CC2.Text=="")
 				return;
-			if(!IsEmail(CC2.Text.ToString()))
+			if(!IsEmail(CC2.Text))
 			{
 				System.Windows.Forms.MessageBox.Show("NOT A Email ADDRESS!");
 			}
