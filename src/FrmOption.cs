@@ -762,8 +762,7 @@ namespace Main
 
 			if (open.ShowDialog () == DialogResult.OK)
 			{
-				string fName = open.FileName;
-			    txtSoundFrom.Text=fName;
+				txtSoundFrom.Text=open.FileName;
 			}
 			open.Dispose();
 		}
@@ -800,9 +799,7 @@ namespace Main
 				volume = 0;
 			if(volume > 65535)
 				volume = 65535;
-		    UInt32 low = volume;  
-			UInt32 high = volume;    
-			waveOutSetVolume(0, low << 16 | high);//set volume Control
+			waveOutSetVolume(0, volume << 16 | volume);//set volume Control
 		}
 
 		private void btnConfig_Click(object sender, System.EventArgs e)
